@@ -12,7 +12,7 @@ namespace WpfApp8
         /// Switch keeps at most one of these true, so only one stopwatch counts at a time. There is
         /// no state that stops both again.
         /// </summary>
-        private bool t1vis = false, t2vis = false;
+        private bool t1running = false, t2running = false;
         private int t1sec = 0, t1min = 0, t1hour = 0, t2sec = 0, t2min = 0, t2hour = 0;
 
         private double procent;
@@ -25,16 +25,16 @@ namespace WpfApp8
         {
             // The first click starts only stopwatch 1. After that, each click hands counting to
             // the other stopwatch.
-            if (!t1vis && !t2vis) t1vis = true;
-            else if (t1vis)
+            if (!t1running && !t2running) t1running = true;
+            else if (t1running)
             {
-                t1vis = false;
-                t2vis = true;
+                t1running = false;
+                t2running = true;
             }
             else
             {
-                t1vis = true;
-                t2vis = false;
+                t1running = true;
+                t2running = false;
             }
         }
 
@@ -50,7 +50,7 @@ namespace WpfApp8
 
         private void dtTicker(object sender, EventArgs e)
         {
-            if (t1vis)
+            if (t1running)
             {
                 t1sec++;
                 // Seconds and minutes stay within 0–59, and hours have no upper limit.
@@ -90,7 +90,7 @@ namespace WpfApp8
                     else l1.Content = "0" + t1min + ":0" + t1sec;
                 }
             }
-            if (t2vis)
+            if (t2running)
             {
                 t2sec++;
                 if (t2sec == 60)
